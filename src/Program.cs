@@ -9,10 +9,10 @@ namespace Uninstall
     {
         static void Main(string[] args)
         {
-            string windir = Environment.SystemDirectory;
+            string systemdir = Environment.SystemDirectory;
             // /x removes the product with this code and /qr shows a reduced interface; Main does
             // not wait for it.
-            Process.Start(windir + "\\msiexec.exe","/x {163C6BE5-05D1-45CA-BC45-468674DD6F2F} /qr"); //正常卸载
+            Process.Start(systemdir + "\\msiexec.exe","/x {163C6BE5-05D1-45CA-BC45-468674DD6F2F} /qr"); //正常卸载
         
         }
 

@@ -36,7 +36,7 @@ namespace Uninstall
         protected override void OnBeforeInstall(IDictionary savedState)
         {
             string dir = Context.Parameters["dir"];
-            string file = System.IO.Path.Combine(dir, "PopularBeetle.exe.config");
+            string file = Path.Combine(dir, "PopularBeetle.exe.config");
 
             base.OnBeforeInstall(savedState);
         }
